@@ -289,4 +289,47 @@ namespace Client.Service.RegisterProduct.Service.RegisterProduct {
     public delegate void EndSniffingCompletedEventHandler(object sender, EndSniffingCompletedEventArgs e);
 
     public delegate void SniffCompletedEventHandler(object sender, SniffCompletedEventArgs e);
+
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public abstract partial class StringCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal StringCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    public partial class RegisterProductCompletedEventArgs : StringCompletedEventArgs {
+        internal RegisterProductCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+    }
+
+    public partial class StartRegisterCompletedEventArgs : StringCompletedEventArgs {
+        internal StartRegisterCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+    }
+
+    public partial class IsConfirmedCompletedEventArgs : StringCompletedEventArgs {
+        internal IsConfirmedCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+    }
+
+    public partial class StartSniffingCompletedEventArgs : StringCompletedEventArgs {
+        internal StartSniffingCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+    }
+
+    public partial class EndSniffingCompletedEventArgs : StringCompletedEventArgs {
+        internal EndSniffingCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+    }
+
+    public partial class SniffCompletedEventArgs : StringCompletedEventArgs {
+        internal SniffCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+    }
 }

@@ -14,8 +14,9 @@ namespace B3.CatapultProjectKit {
         /// Loads the project file (XML) and keeps its folder.
         /// </summary>
         public void Load(Url url) {
-            new XmlDocument().Load(url.ToFileSystemPath());
-            mFolder = Path.GetDirectoryName(url.ToFileSystemPath());
+            string path = url.ToFileSystemPath();
+            new XmlDocument().Load(path);
+            mFolder = Path.GetDirectoryName(path);
         }
 
         /// <summary>

@@ -1,11 +1,9 @@
 using System;
 
-using Console.CatapultCompiler;
-
 namespace Console.CatapultCompiler
 {
 
-	class SimpleClean
+	class Program
 	{
 		/// <summary>
 		/// Runs the main thread as a single-threaded apartment.

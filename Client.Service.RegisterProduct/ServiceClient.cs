@@ -15,8 +15,7 @@ namespace Client.Service.RegisterProduct {
             mService = new global::Client.Service.RegisterProduct.Service.RegisterProduct.Service();
             mService.Url = @"http://register.zenretra.com/Service.RegisterProduct/Service.asmx";
 
-            string hostName = System.Net.Dns.GetHostName();
-            System.Net.IPHostEntry hostInfo = System.Net.Dns.GetHostEntry(hostName);
+            System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
         }
 
         public string TryStartRegister(PropertyBag bag) {
